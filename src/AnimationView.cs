@@ -56,7 +56,7 @@ public class AnimationView : MonoBehaviour {
 
 		anim.CrossFade( nme );
 
-		while ( anim != null ) yield return null;
+		while ( anim.isPlaying ) yield return null;
 		
 		anim.CrossFade( "idle@loop");
 	}

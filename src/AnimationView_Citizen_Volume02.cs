@@ -57,7 +57,7 @@ public class AnimationView_Citizen_Volume02 : MonoBehaviour {
 
 		anim.CrossFade( nme );
 
-		while ( anim != null ) yield return null;
+		while ( anim.isPlaying ) yield return null;
 		
 		anim.CrossFade( "idle@loop");
 	}
