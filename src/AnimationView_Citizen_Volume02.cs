@@ -31,7 +31,7 @@ public class AnimationView_Citizen_Volume02 : MonoBehaviour {
 	}
 	
 	virtual public void OnGUI () {
-		// Columns are 150 wide and step 160; with five clips the loop column is the tallest.
+		// Columns are 150 wide and step 160; with six clips the loop column is the tallest.
 		CategoryView("loop", loop, 10);
 		CategoryView("damage", damage, 170);
 		CategoryView("attack", attack, 330);
